@@ -1,0 +1,27 @@
+using System;
+using Xunit;
+
+public class EncryptToolTests
+{
+    [Fact]
+    public void StringRoundTripsAndMatchesKnownAnswer()
+    {
+        Assert.Equal("R5coPVQMq28A8L9n8OppKw==", EncryptTool.Encryptor("secret text"));
+        Assert.Equal("secret text", EncryptTool.Decryptor(EncryptTool.Encryptor("secret text")));
+    }
+
+    [Fact]
+    public void BytesRoundTrip()
+    {
+        byte[] data = { 0, 1, 128, 255 };
+        Assert.Equal(data, EncryptTool.Decryptor(EncryptTool.Encryptor(data)));
+    }
+
+    [Fact]
+    public void EmptyOrInvalidInputThrows()
+    {
+        Assert.Equal("The data you want to encryptor is null.", Assert.Throws<Exception>(() => EncryptTool.Encryptor("")).Message);
+        Assert.Equal("The data you want to encryptor is null.", Assert.Throws<Exception>(() => EncryptTool.Encryptor(new byte[0])).Message);
+        Assert.Throws<Exception>(() => EncryptTool.Decryptor("not base64!"));
+    }
+}
