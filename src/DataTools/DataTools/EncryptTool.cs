@@ -18,7 +18,7 @@ public class EncryptTool
     {
         get
         {
-            return "KEY_PHLD";
+            return Environment.GetEnvironmentVariable("DATATOOLS_DES_KEY") ?? "KEY_PHLD";
         }
     }
 
@@ -26,7 +26,7 @@ public class EncryptTool
     {
         get
         {
-            return "IV_PHOLD";
+            return Environment.GetEnvironmentVariable("DATATOOLS_DES_IV") ?? "IV_PHOLD";
         }
     }
 
