@@ -14,9 +14,7 @@ public class MD5Tool
 
     private string TryGetMD5(byte[] byteDataIn)
     {
-        byte[] md5Data = byteDataIn;
-
-        byte[] OutBytes = mMD5Service.ComputeHash(md5Data);
+        byte[] OutBytes = mMD5Service.ComputeHash(byteDataIn);
         mMD5Service.Clear();
 
         StringBuilder OutString = new StringBuilder();
@@ -30,13 +28,13 @@ public class MD5Tool
 
     public static string GetMD5(string sDataIn)
     {
-        MD5Tool mMD5Service = new MD5Tool();
-        return mMD5Service.TryGetMD5(sDataIn);
+        MD5Tool md5Tool = new MD5Tool();
+        return md5Tool.TryGetMD5(sDataIn);
     }
 
     public static string GetMD5(byte[] byteDataIn)
     {
-        MD5Tool mMD5Service = new MD5Tool();
-        return mMD5Service.TryGetMD5(byteDataIn);
+        MD5Tool md5Tool = new MD5Tool();
+        return md5Tool.TryGetMD5(byteDataIn);
     }
 }
