@@ -126,8 +126,8 @@ public class EncryptTool
         }
 
         string strBase64Data = System.Convert.ToBase64String(data);
-        string strDcryptorData = Decryptor(strBase64Data);
-        return System.Convert.FromBase64String(strDcryptorData);
+        string strDecryptoData = Decryptor(strBase64Data);
+        return System.Convert.FromBase64String(strDecryptoData);
     }
 
 }
