@@ -15,11 +15,11 @@ public class StringCodeTool
             return null;
         }
         string dstString = inputString.Replace(" ", "").TrimStart().TrimEnd();
-        byte[] directoryBytes = System.Text.Encoding.UTF8.GetBytes(dstString);
-        if (directoryBytes.Length <= MD5_STRING_LENGTH)
+        byte[] dstBytes = System.Text.Encoding.UTF8.GetBytes(dstString);
+        if (dstBytes.Length <= MD5_STRING_LENGTH)
         {
             return CODE_PLUS + dstString.ToLower();
         }
-        return MD5Tool.GetMD5(directoryBytes);
+        return MD5Tool.GetMD5(dstBytes);
     }
 }
